@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 
+using SyntaxClass = PreCodePlugin.CodeClass;
+
 namespace TelneNo.PreCode
 {
 	/// <summary>
