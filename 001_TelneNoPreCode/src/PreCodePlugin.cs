@@ -32,16 +32,17 @@ namespace TelneNo.PreCode
 				preCodeWindow.ShowDialog();
 
 				// DialogResult stays null when the window closes without a choice; content is then
-				// left unchanged.
+				// left unchanged and Cancel returned, so Writer inserts nothing.
 				if (preCodeWindow.DialogResult.HasValue)
 				{
 					if (preCodeWindow.DialogResult.Value)
 					{
 						content = preCodeWindow.Code;
+						return DialogResult.OK;
 					}
 				}
 
-				return DialogResult.OK;
+				return DialogResult.Cancel;
 			}
 			catch (Exception e)
 			{
