@@ -24,7 +24,6 @@ namespace TelneNo.PreCode
 		public AboutWindow()
 		{
 			InitializeComponent();
-			Version _applicationVersion = Assembly.GetAssembly(GetType()).GetName().Version;
 		}
 
 		protected override void OnMouseLeftButtonDown(System.Windows.Input.MouseButtonEventArgs args)
