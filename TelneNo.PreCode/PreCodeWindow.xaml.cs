@@ -14,7 +14,6 @@ namespace TelneNo.PreCode
 		public enum Mode { WLW }
 
 		private PreCodeLiveWriterSettings settings;
-		private Mode mode;
 		private SyntaxClassCollection syntaxClasses = new SyntaxClassCollection();
 
 		/// <summary>
@@ -24,7 +23,6 @@ namespace TelneNo.PreCode
 		{
 			InitializeComponent();
 			this.settings = settings;
-			this.mode = mode;
 
 			syntaxClasses.Add(new SyntaxClass("Bash", "bash"));
 			syntaxClasses.Add(new SyntaxClass("C#", "csharp"));
